@@ -1,0 +1,43 @@
+using System.Security;
+using System.Security.Policy;
+using System.Collections;
+
+namespace galsaLio
+{
+    public class soapSec
+    {
+        public soapSec()
+        {
+        }
+
+        public void SetSecurety(string Name, string Description, string Permission, string Url)
+        {
+            PolicyLevel level = null;
+            IEnumerator define = SecurityManager.PolicyHierarchy();
+            PolicyLevel pl;
+
+            while (define.MoveNext())
+            {
+                pl = (PolicyLevel)define.Current;
+                if (pl.Label == "Machine" || pl.Label == "Computer")
+                {
+                    level = pl;
+                    break;
+                }
+            }
+
+            foreach (CodeGroup cGroup in level.RootCodeGroup.Children)
+                if (cGroup.GetType() == typeof(UnionCodeGroup) && cGroup.Name == Name)
+                    return;
+
+            CodeGroup group = new UnionCodeGroup(new UrlMembershipCondition(Url),
+                 new PolicyStatement(new NamedPermissionSet(Permission)));
+
+            group.Description = Description;
+            group.Name = Name;
+
+            level.RootCodeGroup.AddChild(group);
+            SecurityManager.SavePolicy();
+        }
+    }
+}
