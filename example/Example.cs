@@ -2,7 +2,6 @@ using galsaLio;
 
 class Example
 {
-    // args: Name Description Permission Url, four at a time
     static void Main(string[] args)
     {
         soapSec sec = new soapSec();

@@ -19,7 +19,7 @@ namespace galsaLio
             while (define.MoveNext())
             {
                 pl = (PolicyLevel)define.Current;
-                if (pl.Label == "Machine" || pl.Label == "Computer")
+                if (pl.Type == PolicyLevelType.Machine)
                 {
                     level = pl;
                     break;
@@ -31,7 +31,7 @@ namespace galsaLio
                     return;
 
             CodeGroup group = new UnionCodeGroup(new UrlMembershipCondition(Url),
-                 new PolicyStatement(new NamedPermissionSet(Permission)));
+                 new PolicyStatement(level.GetNamedPermissionSet(Permission)));
 
             group.Description = Description;
             group.Name = Name;
