@@ -13,12 +13,12 @@ namespace galsaLio
         public void SetSecurety(string Name, string Description, string Permission, string Url)
         {
             PolicyLevel level = null;
-            IEnumerator define = SecurityManager.PolicyHierarchy();
+            IEnumerator levels = SecurityManager.PolicyHierarchy();
             PolicyLevel pl;
 
-            while (define.MoveNext())
+            while (levels.MoveNext())
             {
-                pl = (PolicyLevel)define.Current;
+                pl = (PolicyLevel)levels.Current;
                 if (pl.Type == PolicyLevelType.Machine)
                 {
                     level = pl;
